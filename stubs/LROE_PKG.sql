@@ -76,8 +76,8 @@ INSERT INTO fac_estado VALUES (p_tipo_operacion, p_empgrupo_cod, p_emp_cod, p_cf
 -- while no status of it was registered as 'Correcto', any other mode only after one was; else 'N'.
 CREATE FUNCTION CONTROL_ENVIO_FAC(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6), p_n_factura INT, p_hacienda VARCHAR(4), p_modo VARCHAR(4000))
 RETURNS VARCHAR(4000) READS SQL DATA
-RETURN (SELECT IF(hacienda = p_hacienda AND (p_modo = 'A') <> EXISTS (SELECT 1 FROM fac_estado e WHERE e.empgrupo_cod = p_empgrupo_cod AND e.emp_cod = p_emp_cod AND e.cfivalibro_cod = p_cfivalibro_cod AND e.factutipo_cod = p_factutipo_cod AND e.n_factura = p_n_factura AND e.estado_registro = 'Correcto'), 'S', 'N')
-    FROM factura WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura)//
+RETURN COALESCE((SELECT IF(hacienda = p_hacienda AND (p_modo = 'A') <> EXISTS (SELECT 1 FROM fac_estado e WHERE e.empgrupo_cod = p_empgrupo_cod AND e.emp_cod = p_emp_cod AND e.cfivalibro_cod = p_cfivalibro_cod AND e.factutipo_cod = p_factutipo_cod AND e.n_factura = p_n_factura AND e.estado_registro = 'Correcto'), 'S', 'N')
+    FROM factura WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura), 'N')//
 
 -- As CONTROL_ENVIO_FAC, and the invoice must also hold a VAT line.
 CREATE FUNCTION CONTROL_ENVIO_FAC_C(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6), p_n_factura INT, p_hacienda VARCHAR(4), p_modo VARCHAR(4000))

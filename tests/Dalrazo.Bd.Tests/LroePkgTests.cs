@@ -102,6 +102,7 @@ namespace Dalrazo.Bd.Tests
 
             Assert.Equal("S", Lroe_pkg.CONTROL_ENVIO_FAC(_tx, Grupo, Empresa, Libro, Tipo, 1, "BIZK", "A"));
             Assert.Equal("N", Lroe_pkg.CONTROL_ENVIO_FAC_C(_tx, Grupo, Empresa, Libro, Tipo, 1, "BIZK", "A"));
+            Assert.Equal("N", Lroe_pkg.CONTROL_ENVIO_FAC(_tx, Grupo, Empresa, Libro, Tipo, 2, "BIZK", "A"));
         }
 
         [Fact]
